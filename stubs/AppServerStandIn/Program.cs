@@ -104,7 +104,7 @@ namespace AppServerStandIn {
             CheckLogin();
             string sql = string.IsNullOrEmpty(CommandText) ? "SELECT * FROM " + Quote(ProviderName) : CommandText;
             lock (Db) {
-                List<string> lines = Lines(Command(sql, Params ?? new object[0]), Count);
+                List<string> lines = Lines(Command(sql, Params), Count);
                 RecsOut = lines.Count;
                 return string.Join("\n", lines);
             }
