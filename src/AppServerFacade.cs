@@ -62,9 +62,8 @@ namespace AppServerClient {
             // ProgramLogin was never called, g_data_in is null, and the cast inside ProgramLogin
             // then gives a null array to the service.
             int returnValue = ProgramLogin(g_data_in, out g_data_out, out g_Txterror);
-            // Only a return of 1 from ProgramLogin counts as a failed login. Any other value lets
-            // the retry go ahead, including the 0 that ProgramLogin returns when its own call hits
-            // a communication error or timeout.
+            // A return of 1 from ProgramLogin is a failed login, including a communication error
+            // or timeout in its own call. Any other value lets the retry go ahead.
             if ((returnValue == 1)) {
                 throw new COMException(g_Txterror);
             }
@@ -77,8 +76,11 @@ namespace AppServerClient {
             g_valueA = valueA;
             g_valueB = valueB;
             // A new wrapper and channel replace the old one on every call. The earlier channel is
-            // not closed here, so only the latest one is seen by Dispose.
+            // aborted once the new one exists, since it may already have been dropped.
             KactusDiscovery.ServiceWrapper<AppServerClient.ServiceReference.IAppServerWcf> wraper = new KactusDiscovery.ServiceWrapper<AppServerClient.ServiceReference.IAppServerWcf>(valueA, valueB);
+            if ((this.com != null)) {
+                ((IClientChannel)(this.com)).Abort();
+            }
             this.com = (wraper.Channel);
         }
 
@@ -363,17 +365,16 @@ namespace AppServerClient {
                 throw new COMException(fault.Message);
             }
             catch (System.ServiceModel.CommunicationException ex) {
-                // A connection loss or timeout is reported as return code 0 with the error text,
-                // not as an exception. InicializaServer treats only 1 as a failure, so this still
-                // counts as success there.
+                // A connection loss or timeout is reported as a failed login, return code 1 with the
+                // error text, not as an exception.
                 p_data_out = 0;
                 p_txtError = ex.Message;
-                return 0;
+                return 1;
             }
             catch (System.TimeoutException ex) {
                 p_data_out = 0;
                 p_txtError = ex.Message;
-                return 0;
+                return 1;
             }
             catch (System.Exception ex) {
                 throw new COMException(ex.Message);
