@@ -33,12 +33,12 @@ namespace AppServerClient {
         private string g_Txterror;
         
         /// <summary>
-        /// Holds the two values last given to Set_Appserver, kept so InicializaServer can rebuild
-        /// the channel.
+        /// Holds the base address and service name last given to Set_Appserver, kept so
+        /// InicializaServer can rebuild the channel.
         /// </summary>
-        private string g_valueA;
+        private string g_baseAddress;
         
-        private string g_valueB;
+        private string g_serviceName;
 
         /// <summary>
         /// This is the message shown to the COM caller after a timeout or connection loss in
@@ -57,7 +57,7 @@ namespace AppServerClient {
         private void InicializaServer() {
             // The reconnect reuses the last values given to Set_Appserver. If it was never called,
             // both values are null when passed to the wrapper.
-            Set_Appserver(g_valueA, g_valueB);
+            Set_Appserver(g_baseAddress, g_serviceName);
             // The reconnect logs in again with the last input passed to ProgramLogin. If
             // ProgramLogin was never called, g_data_in is null, and the cast inside ProgramLogin
             // then gives a null array to the service.
@@ -72,16 +72,16 @@ namespace AppServerClient {
         /// <summary>
         /// funcion para inicializar el canal con el servidor de aplicaciones enviado por parametro
         /// </summary>
-        public void Set_Appserver(string valueA, string valueB) {
-            g_valueA = valueA;
-            g_valueB = valueB;
+        public void Set_Appserver(string baseAddress, string serviceName) {
+            g_baseAddress = baseAddress;
+            g_serviceName = serviceName;
             // A new wrapper and channel replace the old one on every call. The earlier channel is
             // aborted once the new one exists, since it may already have been dropped.
-            KactusDiscovery.ServiceWrapper<AppServerClient.ServiceReference.IAppServerWcf> wraper = new KactusDiscovery.ServiceWrapper<AppServerClient.ServiceReference.IAppServerWcf>(valueA, valueB);
+            KactusDiscovery.ServiceWrapper<AppServerClient.ServiceReference.IAppServerWcf> wrapper = new KactusDiscovery.ServiceWrapper<AppServerClient.ServiceReference.IAppServerWcf>(baseAddress, serviceName);
             if ((this.com != null)) {
                 ((IClientChannel)(this.com)).Abort();
             }
-            this.com = (wraper.Channel);
+            this.com = (wrapper.Channel);
         }
 
         private void OnChannelFaulted(object sender, EventArgs e) { 
@@ -574,7 +574,7 @@ namespace AppServerClient {
     [global::System.Runtime.InteropServices.Guid("7FF768DB-E61E-41BF-9B49-4156B8082B8C")]
     public interface IAppServerFacade {
         
-        void Set_Appserver(string valueA, string valueB);
+        void Set_Appserver(string baseAddress, string serviceName);
         
         int ProgramLogin(object p_data_in, out object p_data_out, out string p_txtError);
         
