@@ -44,7 +44,7 @@ namespace AppServerClient {
         /// This is the message shown to the COM caller after a timeout or connection loss in
         /// methods that do not retry. It is appended straight after the exception type name.
         /// </summary>
-        private string Message = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
+        private string InactivityMessage = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
 
         public AppServerFacade() {
         }
@@ -236,7 +236,7 @@ namespace AppServerClient {
                 return com.AS_DataRequest(ProviderName, DataArr);
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + Message));
+                throw new COMException((ex.GetType().FullName + InactivityMessage));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ex.Message));
@@ -259,7 +259,7 @@ namespace AppServerClient {
                 return com.AS_GetProviderNames();
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + Message));
+                throw new COMException((ex.GetType().FullName + InactivityMessage));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ex.Message));
@@ -284,7 +284,7 @@ namespace AppServerClient {
                 return com.AS_GetParams(ProviderName, ref OwnerData);
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + Message));
+                throw new COMException((ex.GetType().FullName + InactivityMessage));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ex.Message));
@@ -311,7 +311,7 @@ namespace AppServerClient {
                 return com.AS_RowRequest(ProviderName, Row, RequestType, ref OwnerData);
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + Message));
+                throw new COMException((ex.GetType().FullName + InactivityMessage));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ex.Message));
@@ -338,7 +338,7 @@ namespace AppServerClient {
                 throw new COMException(ex.Message);
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + Message));
+                throw new COMException((ex.GetType().FullName + InactivityMessage));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ex.Message));
@@ -407,10 +407,10 @@ namespace AppServerClient {
             catch (System.ServiceModel.CommunicationException ex) {
                 // Generic is not retried, since the operation may not be safe to repeat. Both
                 // connection loss and timeout report the inactivity message.
-                throw new COMException((ex.GetType().FullName + Message));
+                throw new COMException((ex.GetType().FullName + InactivityMessage));
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + Message));
+                throw new COMException((ex.GetType().FullName + InactivityMessage));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ex.Message));
@@ -428,10 +428,10 @@ namespace AppServerClient {
                 throw new COMException(fault.Message);
             }
             catch (System.ServiceModel.CommunicationException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ("  " + ex.Message)));
@@ -449,10 +449,10 @@ namespace AppServerClient {
                 throw new COMException(fault.Message);
             }
             catch (System.ServiceModel.CommunicationException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ("  " + ex.Message)));
@@ -473,10 +473,10 @@ namespace AppServerClient {
                 throw new COMException(fault.Message);
             }
             catch (System.ServiceModel.CommunicationException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ("  " + ex.Message)));
@@ -496,10 +496,10 @@ namespace AppServerClient {
                 throw new COMException(fault.Message);
             }
             catch (System.ServiceModel.CommunicationException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ("  " + ex.Message)));
@@ -518,10 +518,10 @@ namespace AppServerClient {
                 throw new COMException(fault.Message);
             }
             catch (System.ServiceModel.CommunicationException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.TimeoutException ex) {
-                throw new COMException((ex.GetType().FullName + ("  " + Message)));
+                throw new COMException((ex.GetType().FullName + ("  " + InactivityMessage)));
             }
             catch (System.Exception ex) {
                 throw new COMException((ex.GetType().FullName + ("  " + ex.Message)));
