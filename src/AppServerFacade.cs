@@ -81,7 +81,7 @@ namespace AppServerClient {
             if ((this.com != null)) {
                 ((IClientChannel)(this.com)).Abort();
             }
-            this.com = (wrapper.Channel);
+            this.com = wrapper.Channel;
         }
 
         private void OnChannelFaulted(object sender, EventArgs e) { 
@@ -98,7 +98,7 @@ namespace AppServerClient {
                     ((IClientChannel)(this.com)).Abort();
                 }
                 else {
-                    ((ICommunicationObject)(((IClientChannel)(this.com)))).Close();
+                    ((IClientChannel)(this.com)).Close();
                 }
             }
         }
@@ -355,9 +355,8 @@ namespace AppServerClient {
                 this.g_data_in = p_data_in;
                 // The input must be an object array. Any other type fails here and comes back as a
                 // COMException.
-                object[] IParamsNET = ((object[])(p_data_in));
                 object[] p_data_outComp;
-                int ProgramLoginRet = com.ProgramLogin(IParamsNET, out p_data_outComp, out p_txtError);
+                int ProgramLoginRet = com.ProgramLogin(((object[])(p_data_in)), out p_data_outComp, out p_txtError);
                 p_data_out = p_data_outComp;
                 return ProgramLoginRet;
             }
@@ -464,9 +463,8 @@ namespace AppServerClient {
         /// </summary>
         public void BuscarPathProgramaArreglo(object pArrPrograma, string pStParams, string pStTipUsua, string pStCodUsua, out object pDataOUT) {
             try {
-                object[] pArrProgramaComp = ((object[])(pArrPrograma));
                 object[] pDataOUTComp;
-                com.BuscarPathProgramaArreglo(pArrProgramaComp, pStParams, pStTipUsua, pStCodUsua, out pDataOUTComp);
+                com.BuscarPathProgramaArreglo(((object[])(pArrPrograma)), pStParams, pStTipUsua, pStCodUsua, out pDataOUTComp);
                 pDataOUT = pDataOUTComp;
             }
             catch (System.ServiceModel.FaultException fault) {
@@ -488,9 +486,7 @@ namespace AppServerClient {
         /// </summary>
         public int GenerarRMT(object pDataIN) {
             try {
-                object[] pDataINComp = ((object[])(pDataIN));
-                int GenerarRMTRet = com.GenerarRMT(pDataINComp);
-                return GenerarRMTRet;
+                return com.GenerarRMT(((object[])(pDataIN)));
             }
             catch (System.ServiceModel.FaultException fault) {
                 throw new COMException(fault.Message);
@@ -511,8 +507,7 @@ namespace AppServerClient {
         /// </summary>
         public void AsignaEmpresa(object pDataIN) {
             try {
-                object[] pDataINComp = ((object[])(pDataIN));
-                com.AsignaEmpresa(pDataINComp);
+                com.AsignaEmpresa(((object[])(pDataIN)));
             }
             catch (System.ServiceModel.FaultException fault) {
                 throw new COMException(fault.Message);
@@ -533,9 +528,8 @@ namespace AppServerClient {
         /// </summary>
         public int EjecutarSQL(object pDataIN, out object pDataOUT, out string pStError) {
             try {
-                object[] pDataINComp = ((object[])(pDataIN));
                 object[] pDataOUTComp;
-                int EjecutarSQLRet = com.EjecutarSQL(pDataINComp, out pDataOUTComp, out pStError);
+                int EjecutarSQLRet = com.EjecutarSQL(((object[])(pDataIN)), out pDataOUTComp, out pStError);
                 pDataOUT = pDataOUTComp;
                 return EjecutarSQLRet;
             }
@@ -546,17 +540,15 @@ namespace AppServerClient {
                 // This mirrors the retry in AS_ApplyUpdates: reconnect, log in again, then repeat
                 // the call once. The input array is cast again from the original argument.
                 InicializaServer();
-                object[] pDataINComp = ((object[])(pDataIN));
                 object[] pDataOUTComp;
-                int EjecutarSQLRet = com.EjecutarSQL(pDataINComp, out pDataOUTComp, out pStError);
+                int EjecutarSQLRet = com.EjecutarSQL(((object[])(pDataIN)), out pDataOUTComp, out pStError);
                 pDataOUT = pDataOUTComp;
                 return EjecutarSQLRet;
             }
             catch (System.TimeoutException) {
                 InicializaServer();
-                object[] pDataINComp = ((object[])(pDataIN));
                 object[] pDataOUTComp;
-                int EjecutarSQLRet = com.EjecutarSQL(pDataINComp, out pDataOUTComp, out pStError);
+                int EjecutarSQLRet = com.EjecutarSQL(((object[])(pDataIN)), out pDataOUTComp, out pStError);
                 pDataOUT = pDataOUTComp;
                 return EjecutarSQLRet;
             }
